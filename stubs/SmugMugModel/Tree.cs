@@ -49,7 +49,8 @@ namespace SmugMugModel
         }
 
         /// <summary>
-        /// The album's images, each with its URLs; null when the album has none.
+        /// The album's images; null when the album has none. Every image always has its URLs, whatever
+        /// withUrls asks.
         /// </summary>
         public List<Image> GetImages(Boolean withUrls)
         {
