@@ -256,14 +256,15 @@ namespace SmugMugToLiveWriter
 
         /// <summary>
         /// Album nodes are the only ones given a white BackColor. UserTreeView_DoubleClick uses
-        /// that colour to tell albums from categories.
+        /// that colour to tell albums from categories, and the node's Tag to find its album.
         /// </summary>
-        private void AddNewTreeNode(String TreeNodeName, TreeNodeCollection TreeNodeDestination, Int32 TreeNodeImageIndex, Int32 TreeNodeSelectedImageIndex, Color TreeNodeColor)
+        private void AddNewTreeNode(String TreeNodeName, TreeNodeCollection TreeNodeDestination, Int32 TreeNodeImageIndex, Int32 TreeNodeSelectedImageIndex, Color TreeNodeColor, Album TreeNodeAlbum)
         {
             TreeNode tempNode = new TreeNode(TreeNodeName);
             tempNode.ImageIndex = TreeNodeImageIndex;
             tempNode.SelectedImageIndex = TreeNodeSelectedImageIndex;
             tempNode.BackColor = TreeNodeColor;
+            tempNode.Tag = TreeNodeAlbum;
             TreeNodeDestination.Add(tempNode);
         }
 
@@ -287,7 +288,7 @@ namespace SmugMugToLiveWriter
                     {
                         foreach (Album myAlbum in myCategory.Albums)
                         {
-                            AddNewTreeNode(myAlbum.Title, UserTreeView.Nodes[CategoryNodeIndex].Nodes, 4, 5, Color.White);
+                            AddNewTreeNode(myAlbum.Title, UserTreeView.Nodes[CategoryNodeIndex].Nodes, 4, 5, Color.White, myAlbum);
                         }
                     }
 
@@ -303,7 +304,7 @@ namespace SmugMugToLiveWriter
                             List<Album> SubCategoryAlbums = mySubcategory.Albums;
                             foreach (Album Album in SubCategoryAlbums)
                             {
-                                AddNewTreeNode(Album.Title, UserTreeView.Nodes[CategoryNodeIndex].Nodes[SubCategoryIndex].Nodes, 4, 5, Color.White);
+                                AddNewTreeNode(Album.Title, UserTreeView.Nodes[CategoryNodeIndex].Nodes[SubCategoryIndex].Nodes, 4, 5, Color.White, Album);
                             }
                         }
                     }
@@ -322,11 +323,12 @@ namespace SmugMugToLiveWriter
         #region UserTreeView (Populate/ Use) methods
 
         /// <summary>
-        /// The panel is emptied on every double-click, so thumbnails from the previous album never
-        /// stay behind.
+        /// The panel is emptied on every double-click and its thumbnails disposed, so thumbnails from
+        /// the previous album never stay behind.
         /// </summary>
         private void UserTreeView_DoubleClick(object sender, EventArgs e)
         {
+            while (SelectedAlbumImagesFlwLtPnl.Controls.Count > 0) SelectedAlbumImagesFlwLtPnl.Controls[0].Dispose();
             SelectedAlbumImagesFlwLtPnl.Controls.Clear();
 
             // Only white nodes are albums. Category and subcategory nodes land in the "not an
@@ -339,9 +341,9 @@ namespace SmugMugToLiveWriter
                 {
                     foreach (Album myAlbum in myAlbums)
                     {
-                        // Albums are matched by title, not by ID. There is no break, so every
-                        // album whose title equals the node text adds its images.
-                        if (myAlbum.Title == UserTreeView.SelectedNode.Text)
+                        // Albums are matched by ID with the album the node was built from, so
+                        // albums that share a title stay apart.
+                        if (myAlbum.Id == ((Album)UserTreeView.SelectedNode.Tag).Id)
                         {
                             SelectedAlbumImagesFlwLtPnl.Visible = true;
                             List<Image> myImages = GetImagesForSelectedAlbum(myAlbum);
@@ -422,11 +424,12 @@ namespace SmugMugToLiveWriter
                         // For two images with no link this gives <IMG src="u1" /><IMG src="u2" />.
                         // With a link, each tag uses the same URL for both href and src.
                         if (!frmSizes.EmbedPictureLink) toSend = String.Format("{0}<IMG src=\"{1}\" />", toSend, PictureURL);
-                        else toSend = String.Format("{0}<A href=\"{1}\" /><IMG src=\"{1}\" /></A>", toSend, PictureURL);
+                        else toSend = String.Format("{0}<A href=\"{1}\"><IMG src=\"{1}\" /></A>", toSend, PictureURL);
                     }
                     // Setting DialogResult closes this modal form with OK.
                     this.DialogResult = DialogResult.OK;
                 }
+                frmSizes.Dispose();
             }
             else MessageBox.Show("Please select at least a picture!");
         }

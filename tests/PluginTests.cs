@@ -107,7 +107,7 @@ namespace SmugMugToLiveWriter.Tests
 
             String eiffel = new Uri(Path.GetFullPath(Sample + "eiffel-S.png")).AbsoluteUri;
             String montmartre = new Uri(Path.GetFullPath(Sample + "montmartre-S.png")).AbsoluteUri;
-            Assert.Equal(String.Format("<A href=\"{0}\" /><IMG src=\"{0}\" /></A><A href=\"{1}\" /><IMG src=\"{1}\" /></A>", eiffel, montmartre), run.content);
+            Assert.Equal(String.Format("<A href=\"{0}\"><IMG src=\"{0}\" /></A><A href=\"{1}\"><IMG src=\"{1}\" /></A>", eiffel, montmartre), run.content);
         }
 
         [Fact]

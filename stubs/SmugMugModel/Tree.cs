@@ -48,6 +48,11 @@ namespace SmugMugModel
             get { return (String)album.Attribute("Title"); }
         }
 
+        public Int32 Id
+        {
+            get { return (Int32)album.Attribute("Id"); }
+        }
+
         /// <summary>
         /// The album's images; null when the album has none. Every image always has its URLs, whatever
         /// withUrls asks.
